@@ -151,7 +151,7 @@ namespace BanishedLevelEditor {
 		/// A branch change that drops the saved state makes it unreachable, so -1 keeps the level
 		/// marked modified until the next save.
 		/// </summary>
-		private void History_TreeModified() { if(historyIndex>=History.CurrentIndex) historyIndex=-1; }
+		private void History_TreeModified() { if(historyIndex>History.CurrentIndex) historyIndex=-1; }
 		#endregion
 		#region File Level operations
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e) { Save(); }
