@@ -65,7 +65,8 @@ namespace BanishedLevelEditor
 
 		/// <summary>
 		/// Each bar shows only when the map is wider or taller than the view, and its Maximum is
-		/// the overflow. A 10-tile map of 600 pixels in a 238-pixel view gives 362.
+		/// the overflow, or 0 when there is none. A 10-tile map of 600 pixels in a 238-pixel view
+		/// gives 362.
 		/// </summary>
 		private void Editor_SizeChanged(object sender, EventArgs e)
 		{
@@ -73,8 +74,8 @@ namespace BanishedLevelEditor
 			VScrollBar.Visible = Editor.Tiles.Height * Tiles.Tile.Size > Editor.Height;
 
 			HScrollBar.Minimum = VScrollBar.Minimum = 0;
-			HScrollBar.Maximum = Editor.Tiles.Width * Tiles.Tile.Size - Editor.Width;
-			VScrollBar.Maximum = Editor.Tiles.Height * Tiles.Tile.Size - Editor.Height;
+			HScrollBar.Maximum = Math.Max(0, Editor.Tiles.Width * Tiles.Tile.Size - Editor.Width);
+			VScrollBar.Maximum = Math.Max(0, Editor.Tiles.Height * Tiles.Tile.Size - Editor.Height);
 		}
 	}
 }
