@@ -22,12 +22,11 @@ namespace LevelEditor.Tests
 		private readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".blvl");
 		private EditorForm form;
 
-		private EditorForm Start(TileGrid level)
+		private void Start(TileGrid level)
 		{
 			LevelIO.SaveLevel(path, level);
 			form = new EditorForm(path);
 			form.Show();
-			return form;
 		}
 
 		private EditorControl EditorControl { get { return (EditorControl)form.Controls["EditorControl"]; } }
@@ -65,7 +64,6 @@ namespace LevelEditor.Tests
 				return bitmap.GetPixel(x, y);
 			}
 		}
-		private string Saved() { return string.Join("\n", File.ReadAllLines(path)); }
 		private static string Text(TileGrid grid) { return string.Join("\n", LevelIO.TileGridToString(grid)); }
 
 		public void Dispose()
@@ -109,7 +107,7 @@ namespace LevelEditor.Tests
 			Assert.EndsWith("*", form.Text);
 			Save();
 			Assert.False(form.Text.EndsWith("*"));
-			Assert.Equal("3 2\n...\n...", Saved());
+			Assert.Equal(new[] { "3 2", "...", "..." }, File.ReadAllLines(path));
 		}
 
 		[Fact]
