@@ -238,9 +238,12 @@ namespace BanishedLevelEditor {
 			}
 			return false;
 		}
+		protected override void OnFormClosing(FormClosingEventArgs e) {
+			// Cancelling the prompt cancels the closing, so the editor stays open with its level.
+			if(LevelModified&&askToSave("Do you want to save your work before exiting?")) e.Cancel=true;
+			base.OnFormClosing(e);
+		}
 		protected override void Dispose(bool disposing) {
-			// Cancelling the prompt returns before anything is disposed.
-			if(LevelModified&&askToSave("Do you want to save your work before exiting?")) return;
 			if(disposing&&(components!=null)) components.Dispose();
 			base.Dispose(disposing);
 		}

@@ -14,8 +14,8 @@ using Xunit;
 namespace LevelEditor.Tests
 {
 	/// <summary>
-	/// Drives EditorForm as a user does. Each form is left saved before disposal, because a
-	/// modified form asks to save in a modal box.
+	/// Drives EditorForm as a user does. A modified form is never closed, because closing it asks
+	/// to save in a modal box.
 	/// </summary>
 	public class EditorFormTests : IDisposable
 	{
@@ -69,11 +69,7 @@ namespace LevelEditor.Tests
 		public void Dispose()
 		{
 			if(form != null)
-			{
-				if(form.Text.EndsWith("*"))
-					Save();
 				form.Dispose();
-			}
 			File.Delete(path);
 		}
 
