@@ -16,10 +16,11 @@ namespace BanishedLevelEditor
 		{
 			get { return _tiles; }
 			// Raising TilesChanged here lets EditorControl resize its scroll bars when the grid is
-			// replaced.
+			// replaced. Each new grid's own changes are forwarded too.
 			set
 			{
 				_tiles = value;
+				_tiles.TilesChanged += new TileGrid.TilesChangedHandler(this.OnTilesChanged);
 				if(TilesChanged != null)
 					TilesChanged(this);
 			}
@@ -54,7 +55,6 @@ namespace BanishedLevelEditor
 		public Editor(int width, int height)
 		{
 			Tiles = new TileGrid(width, height);
-			Tiles.TilesChanged += new TileGrid.TilesChangedHandler(this.OnTilesChanged);
 
 			// Opaque with AllPaintingInWmPaint skips the background erase, because OnPaint clears
 			// to black itself. Double buffering avoids flicker, and ResizeRedraw repaints on every

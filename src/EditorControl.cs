@@ -64,9 +64,11 @@ namespace BanishedLevelEditor
 		}
 
 		/// <summary>
-		/// Each bar shows only when the map is wider or taller than the view, and its Maximum is
-		/// the overflow, or 0 when there is none. A 10-tile map of 600 pixels in a 238-pixel view
-		/// gives 362.
+		/// Each bar shows only when the map is wider or taller than the view. A bar's value stops at
+		/// Maximum - LargeChange + 1, so Maximum is set for that end to be the overflow, or 0 when
+		/// there is none. A 10-tile map of 600 pixels in a 238-pixel view gives 362, and Maximum 371.
+		/// A wider view or a smaller grid lowers Maximum, which clamps the bar's value, so the view
+		/// is moved to the values.
 		/// </summary>
 		private void Editor_SizeChanged(object sender, EventArgs e)
 		{
@@ -74,8 +76,9 @@ namespace BanishedLevelEditor
 			VScrollBar.Visible = Editor.Tiles.Height * Tiles.Tile.Size > Editor.Height;
 
 			HScrollBar.Minimum = VScrollBar.Minimum = 0;
-			HScrollBar.Maximum = Math.Max(0, Editor.Tiles.Width * Tiles.Tile.Size - Editor.Width);
-			VScrollBar.Maximum = Math.Max(0, Editor.Tiles.Height * Tiles.Tile.Size - Editor.Height);
+			HScrollBar.Maximum = Math.Max(0, Editor.Tiles.Width * Tiles.Tile.Size - Editor.Width) + HScrollBar.LargeChange - 1;
+			VScrollBar.Maximum = Math.Max(0, Editor.Tiles.Height * Tiles.Tile.Size - Editor.Height) + VScrollBar.LargeChange - 1;
+			Editor.TopLeft = new System.Drawing.Point(HScrollBar.Value, VScrollBar.Value);
 		}
 	}
 }

@@ -281,14 +281,14 @@ namespace BanishedLevelEditor {
 			// 
 			this.openFileDialog.DefaultExt = "blvl";
 			this.openFileDialog.Filter = "Banished Levels|*.blvl";
-			this.openFileDialog.InitialDirectory = "%UserProfile%";
+			this.openFileDialog.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
 			this.openFileDialog.Title = "Open Level";
 			// 
 			// saveFileDialog
 			// 
 			this.saveFileDialog.DefaultExt = "blvl";
 			this.saveFileDialog.Filter = "Banished Levels|*.blvl";
-			this.saveFileDialog.InitialDirectory = "%UserProfile%";
+			this.saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
 			this.saveFileDialog.Title = "Save Level";
 			// 
 			// EditorForm

@@ -88,7 +88,8 @@ namespace BanishedLevelEditor.Operations {
                 // so a 2x1 drag gives a 119x59 rectangle.
                 Size size = new Size((points.Item2.X - points.Item1.X + 1) * 60 - 1, (points.Item2.Y - points.Item1.Y + 1) * 60 - 1);
 
-                g.DrawRectangle(new Pen(State == ExcavationState.Excavating ? Brushes.Blue : Brushes.Red, 3.0f), new Rectangle(start, size));
+                using (Pen pen = new Pen(State == ExcavationState.Excavating ? Brushes.Blue : Brushes.Red, 3.0f))
+                    g.DrawRectangle(pen, new Rectangle(start, size));
             }
         }
 

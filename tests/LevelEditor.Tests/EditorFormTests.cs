@@ -201,6 +201,12 @@ namespace LevelEditor.Tests
 			Key(Keys.Control | Keys.Y);
 			Key(Keys.Control | Keys.Y);
 			Assert.Equal(expanded, Text(Tiles));
+			// The restored grid's own changes still reach the editor's listeners.
+			int changes = 0;
+			Editor.TilesChanged += sender => changes++;
+			Press(MouseButtons.Left, 70, 70);
+			Release(MouseButtons.Left, 70, 70);
+			Assert.NotEqual(0, changes);
 		}
 
 		[Fact]
@@ -244,7 +250,7 @@ namespace LevelEditor.Tests
 			HScrollBar bar = EditorControl.HScrollBar;
 			Assert.True(bar.Visible);
 			Assert.True(EditorControl.VScrollBar.Visible);
-			Assert.Equal(40 * Tile.Size - Editor.Width, bar.Maximum);
+			Assert.Equal(40 * Tile.Size - Editor.Width, bar.Maximum - bar.LargeChange + 1);
 			bar.Value = 130;
 			typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 130) });
 			Assert.Equal(new Point(2, 0), Editor.GetTileCoordAt(10, 10));
