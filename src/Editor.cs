@@ -28,8 +28,8 @@ namespace BanishedLevelEditor
 		public delegate void TilesChangedHandler(Editor sender);
 		public event TilesChangedHandler TilesChanged;
 		
-		private BanishedLevelEditor.Operations.Operation _operation;
-		public BanishedLevelEditor.Operations.Operation Operation
+		private Operation _operation;
+		public Operation Operation
 		{
 			get { return _operation; }
 			set
@@ -51,7 +51,7 @@ namespace BanishedLevelEditor
 		
 		public Point TopLeft { get; set; }
 
-		public Editor() : this(10, 10) { }
+		public Editor() : this(DefaultGridWidth, DefaultGridHeight) { }
 		public Editor(int width, int height)
 		{
 			Tiles = new TileGrid(width, height);
