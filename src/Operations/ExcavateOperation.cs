@@ -86,7 +86,7 @@ namespace BanishedLevelEditor.Operations {
                 Point start = Editor.GetTileLoc(points.Item1.X, points.Item1.Y);
                 // Tiles are drawn 60 pixels apart. The -1 keeps the outline inside the last tile,
                 // so a 2x1 drag gives a 119x59 rectangle.
-                Size size = new Size((points.Item2.X - points.Item1.X + 1) * 60 - 1, (points.Item2.Y - points.Item1.Y + 1) * 60 - 1);
+                Size size = new Size((points.Item2.X - points.Item1.X + 1) * Tile.Size - 1, (points.Item2.Y - points.Item1.Y + 1) * Tile.Size - 1);
 
                 using (Pen pen = new Pen(State == ExcavationState.Excavating ? Brushes.Blue : Brushes.Red, 3.0f))
                     g.DrawRectangle(pen, new Rectangle(start, size));
