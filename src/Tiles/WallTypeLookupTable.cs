@@ -22,11 +22,11 @@ namespace BanishedLevelEditor.Tiles {
       34};
 
         /// <summary>
-        /// Maps the floor pattern around a tile to a wall type. The cast keeps the index in 0 to
+        /// Maps the floor pattern around a tile to a wall type. The byte keeps the index in 0 to
         /// 255.
         /// </summary>
         public static int Get(FloorMatrix floor) {
-            return Lookup[(int)floor.toByte()];
+            return Lookup[floor.toByte()];
         }
     }
 }
