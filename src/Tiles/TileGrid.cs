@@ -64,15 +64,15 @@ namespace BanishedLevelEditor.Tiles
         {
             // The clone has its own array, so later edits to either grid leave the other
             // unchanged.
-            var internal_clone = new TileGrid(Width, Height);
+            var clone = new TileGrid(Width, Height);
             for (int x = 0; x < Width; x++)
             {
                 for (int y = 0; y < Height; y++)
                 {
-                    internal_clone[x, y] = this[x, y];
+                    clone[x, y] = this[x, y];
                 }
             }
-            return internal_clone;
+            return clone;
         }
 
         [System.Diagnostics.DebuggerNonUserCode]
