@@ -92,69 +92,69 @@ namespace BanishedLevelEditor
             {
                 // A tile kind with no code listed here is written as a bare '|'. StringToTile then
                 // finds an empty code and throws on load.
-                string immediateTileString = "";
-                if (tile == Tile.DoubleCorner_DownLeft) immediateTileString = "DC_DL";
-                else if (tile == Tile.DoubleCorner_DownRight) immediateTileString = "DC_DR";
-                else if (tile == Tile.DoubleCorner_UpLeft) immediateTileString = "DC_UL";
-                else if (tile == Tile.DoubleCorner_UpRight) immediateTileString = "DC_UR";
+                string code = "";
+                if (tile == Tile.DoubleCorner_DownLeft) code = "DC_DL";
+                else if (tile == Tile.DoubleCorner_DownRight) code = "DC_DR";
+                else if (tile == Tile.DoubleCorner_UpLeft) code = "DC_UL";
+                else if (tile == Tile.DoubleCorner_UpRight) code = "DC_UR";
 
-                else if (tile == Tile.ConvexCorner_DownLeft) immediateTileString = "XC_DL";
-                else if (tile == Tile.ConvexCorner_DownRight) immediateTileString = "XC_DR";
-                else if (tile == Tile.ConvexCorner_UpLeft) immediateTileString = "XC_UL";
-                else if (tile == Tile.ConvexCorner_UpRight) immediateTileString = "XC_UR";
+                else if (tile == Tile.ConvexCorner_DownLeft) code = "XC_DL";
+                else if (tile == Tile.ConvexCorner_DownRight) code = "XC_DR";
+                else if (tile == Tile.ConvexCorner_UpLeft) code = "XC_UL";
+                else if (tile == Tile.ConvexCorner_UpRight) code = "XC_UR";
 
-                else if (tile == Tile.ConcaveCorner_DownLeft) immediateTileString = "CC_DL";
-                else if (tile == Tile.ConcaveCorner_DownRight) immediateTileString = "CC_DR";
-                else if (tile == Tile.ConcaveCorner_UpLeft) immediateTileString = "CC_UL";
-                else if (tile == Tile.ConcaveCorner_UpRight) immediateTileString = "CC_UR";
+                else if (tile == Tile.ConcaveCorner_DownLeft) code = "CC_DL";
+                else if (tile == Tile.ConcaveCorner_DownRight) code = "CC_DR";
+                else if (tile == Tile.ConcaveCorner_UpLeft) code = "CC_UL";
+                else if (tile == Tile.ConcaveCorner_UpRight) code = "CC_UR";
 
-                else if (tile == Tile.Wall_Left) immediateTileString = "W_L";
-                else if (tile == Tile.Wall_Right) immediateTileString = "W_R";
-                else if (tile == Tile.Wall_Up) immediateTileString = "W_U";
-                else if (tile == Tile.Wall_Down) immediateTileString = "W_D";
+                else if (tile == Tile.Wall_Left) code = "W_L";
+                else if (tile == Tile.Wall_Right) code = "W_R";
+                else if (tile == Tile.Wall_Up) code = "W_U";
+                else if (tile == Tile.Wall_Down) code = "W_D";
 
-                else if (tile == Tile.DoubleWall_Horizontal) immediateTileString = "DW_H";
-                else if (tile == Tile.DoubleWall_Vertical) immediateTileString = "DW_V";
+                else if (tile == Tile.DoubleWall_Horizontal) code = "DW_H";
+                else if (tile == Tile.DoubleWall_Vertical) code = "DW_V";
 
-                else if (tile == Tile.WeirdWall_UpRight) immediateTileString = "WW_UR";
-                else if (tile == Tile.WeirdWall_UpLeft) immediateTileString = "WW_UL";
-                else if (tile == Tile.WeirdWall_RightUp) immediateTileString = "WW_RU";
-                else if (tile == Tile.WeirdWall_RightDown) immediateTileString = "WW_RD";
-                else if (tile == Tile.WeirdWall_DownRight) immediateTileString = "WW_DR";
-                else if (tile == Tile.WeirdWall_DownLeft) immediateTileString = "WW_DL";
-                else if (tile == Tile.WeirdWall_LeftUp) immediateTileString = "WW_LU";
-                else if (tile == Tile.WeirdWall_LeftDown) immediateTileString = "WW_LD";
+                else if (tile == Tile.WeirdWall_UpRight) code = "WW_UR";
+                else if (tile == Tile.WeirdWall_UpLeft) code = "WW_UL";
+                else if (tile == Tile.WeirdWall_RightUp) code = "WW_RU";
+                else if (tile == Tile.WeirdWall_RightDown) code = "WW_RD";
+                else if (tile == Tile.WeirdWall_DownRight) code = "WW_DR";
+                else if (tile == Tile.WeirdWall_DownLeft) code = "WW_DL";
+                else if (tile == Tile.WeirdWall_LeftUp) code = "WW_LU";
+                else if (tile == Tile.WeirdWall_LeftDown) code = "WW_LD";
 
-                else if (tile == Tile.HalfWallHalfCorners_Up) immediateTileString = "HH_U";
-                else if (tile == Tile.HalfWallHalfCorners_Down) immediateTileString = "HH_D";
-                else if (tile == Tile.HalfWallHalfCorners_Left) immediateTileString = "HH_L";
-                else if (tile == Tile.HalfWallHalfCorners_Right) immediateTileString = "HH_R";
+                else if (tile == Tile.HalfWallHalfCorners_Up) code = "HH_U";
+                else if (tile == Tile.HalfWallHalfCorners_Down) code = "HH_D";
+                else if (tile == Tile.HalfWallHalfCorners_Left) code = "HH_L";
+                else if (tile == Tile.HalfWallHalfCorners_Right) code = "HH_R";
 
-                else if (tile == Tile.OppositeCorners_Negative) immediateTileString = "OC_N";
-                else if (tile == Tile.OppositeCorners_Positive) immediateTileString = "OC_P";
+                else if (tile == Tile.OppositeCorners_Negative) code = "OC_N";
+                else if (tile == Tile.OppositeCorners_Positive) code = "OC_P";
 
-                else if (tile == Tile.Pillar) immediateTileString = "P";
+                else if (tile == Tile.Pillar) code = "P";
 
-                else if (tile == Tile.UTurn_Up) immediateTileString = "U_U";
-                else if (tile == Tile.UTurn_Down) immediateTileString = "U_D";
-                else if (tile == Tile.UTurn_Left) immediateTileString = "U_L";
-                else if (tile == Tile.UTurn_Right) immediateTileString = "U_R";
+                else if (tile == Tile.UTurn_Up) code = "U_U";
+                else if (tile == Tile.UTurn_Down) code = "U_D";
+                else if (tile == Tile.UTurn_Left) code = "U_L";
+                else if (tile == Tile.UTurn_Right) code = "U_R";
 
-                else if (tile == Tile.AdjacentCorners_Up) immediateTileString = "AC_U";
-                else if (tile == Tile.AdjacentCorners_Down) immediateTileString = "AC_D";
-                else if (tile == Tile.AdjacentCorners_Left) immediateTileString = "AC_L";
-                else if (tile == Tile.AdjacentCorners_Right) immediateTileString = "AC_R";
+                else if (tile == Tile.AdjacentCorners_Up) code = "AC_U";
+                else if (tile == Tile.AdjacentCorners_Down) code = "AC_D";
+                else if (tile == Tile.AdjacentCorners_Left) code = "AC_L";
+                else if (tile == Tile.AdjacentCorners_Right) code = "AC_R";
 
-                else if (tile == Tile.ThreeCorners_UpLeft) immediateTileString = "TC_UL";
-                else if (tile == Tile.ThreeCorners_UpRight) immediateTileString = "TC_UR";
-                else if (tile == Tile.ThreeCorners_DownLeft) immediateTileString = "TC_DL";
-                else if (tile == Tile.ThreeCorners_DownRight) immediateTileString = "TC_DR";
+                else if (tile == Tile.ThreeCorners_UpLeft) code = "TC_UL";
+                else if (tile == Tile.ThreeCorners_UpRight) code = "TC_UR";
+                else if (tile == Tile.ThreeCorners_DownLeft) code = "TC_DL";
+                else if (tile == Tile.ThreeCorners_DownRight) code = "TC_DR";
 
-                else if (tile == Tile.FourCorners) immediateTileString = "FC";
+                else if (tile == Tile.FourCorners) code = "FC";
 
                 // Codes must never contain '.', '#' or '|', or reading them back would split them
                 // apart.
-                return WALL + immediateTileString;
+                return WALL + code;
             }
         }
 
