@@ -9,7 +9,7 @@ namespace BanishedLevelEditor
     /// </summary>
     public class ImageMap<Key>
     {
-        private Dictionary<Key, System.Drawing.Image> Images { get; set; }
+        private Dictionary<Key, Image> Images { get; set; }
 
         public ImageMap()
         {
